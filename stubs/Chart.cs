@@ -138,11 +138,16 @@ namespace Syncfusion.Windows.Forms.Chart
 		}
 
 		// A series is drawn against its own Y axis where the chart holds it in Axes.
+		private ChartAxis AxisOf( ChartSeries series )
+		{
+			return Axes.Contains( series.YAxis ) ? series.YAxis : PrimaryYAxis;
+		}
+
 		private IEnumerable<double> Values( ChartAxis axis )
 		{
 			if( axis == PrimaryXAxis )
 				return Series.SelectMany( s => s.Points ).Select( p => p[0] );
-			return Series.Where( s => ( Axes.Contains( s.YAxis ) ? s.YAxis : PrimaryYAxis ) == axis ).SelectMany( s => s.Points ).Select( p => p[1] );
+			return Series.Where( s => AxisOf( s ) == axis ).SelectMany( s => s.Points ).Select( p => p[1] );
 		}
 
 		// The X axis has a tick at each point, a Y axis six over its range.
@@ -196,8 +201,7 @@ namespace Syncfusion.Windows.Forms.Chart
 			}
 			foreach( ChartSeries series in Series )
 			{
-				ChartAxis axis = Axes.Contains( series.YAxis ) ? series.YAxis : PrimaryYAxis;
-				PointF[] points = series.Points.Select( p => new PointF( plot.Left + Map( PrimaryXAxis, p[0], plot.Width ), plot.Bottom - Map( axis, p[1], plot.Height ) ) ).ToArray();
+				PointF[] points = series.Points.Select( p => new PointF( plot.Left + Map( PrimaryXAxis, p[0], plot.Width ), plot.Bottom - Map( AxisOf( series ), p[1], plot.Height ) ) ).ToArray();
 				g.DrawLines( new Pen( series.Interior.Start, series.Border.Width ), points );
 			}
 		}
