@@ -162,7 +162,8 @@ namespace WindowsApplication13
 
 		private void button1_Click(object sender, System.EventArgs e)
 		{
-			// The folder in this path is not created here; saving only works if it already exists.
+			// The folder in this path is created first if it is missing.
+			System.IO.Directory.CreateDirectory( System.IO.Path.GetDirectoryName( "c:\\temp\\jgo\\ok.png" ) );
 			chartControl1.SaveImage("c:\\temp\\jgo\\ok.png");
 		}
 	}

@@ -28,17 +28,14 @@ namespace WindowsApplication13
 				Assert.True( Enumerable.Range( 0, bitmap.Height ).Count( y => Enumerable.Range( 0, bitmap.Width ).Any( x => bitmap.GetPixel( x, y ).ToArgb() == line.ToArgb() ) ) > bitmap.Height / 2 );
 		}
 
-		// button1 fails, writing nothing, while c:/temp/jgo is missing, then saves the chart there as a PNG.
+		// button1 saves the chart as a PNG in c:/temp/jgo, making the folder when it is missing.
 		[Fact]
-		public void ButtonSavesChartIntoExistingFolder()
+		public void ButtonSavesChartMakingItsFolder()
 		{
 			Environment.CurrentDirectory = Directory.CreateDirectory( Path.Combine( Path.GetTempPath(), Path.GetRandomFileName() ) ).FullName;
 			Form1 form = new Form1();
 			form.Show();
 			Button button = (Button)Field( form, "button1" );
-			Assert.ThrowsAny<Exception>( () => button.PerformClick() );
-			Assert.Empty( Directory.GetFileSystemEntries( "." ) );
-			Directory.CreateDirectory( "c:/temp/jgo" );
 			button.PerformClick();
 			using( Image image = Image.FromFile( Environment.CurrentDirectory + "/c:/temp/jgo/ok.png" ) )
 			{
