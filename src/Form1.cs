@@ -42,8 +42,8 @@ namespace WindowsApplication13
 			chartControl1.PrimaryXAxis.ValueType = ChartValueType.DateTime;
 			chartControl1.PrimaryXAxis.DateTimeFormat="dd/MM/yy";
 			
-			chartControl1.PrimaryXAxis.Font = new System.Drawing.Font("Arial", 8);;
-			chartControl1.PrimaryYAxis.Font = new System.Drawing.Font("Arial", 8);;
+			chartControl1.PrimaryXAxis.Font = new System.Drawing.Font("Arial", 8);
+			chartControl1.PrimaryYAxis.Font = new System.Drawing.Font("Arial", 8);
 			chartControl1.PrimaryXAxis.LabelRotate = true;
 			chartControl1.PrimaryXAxis.LabelRotateAngle = 90;
 			
@@ -65,7 +65,7 @@ namespace WindowsApplication13
 			// axe pour Stock
 			ChartAxis axis = new ChartAxis();
 			axis.Title = "Stock";
-			axis.Font = new System.Drawing.Font("Arial", 8);;
+			axis.Font = new System.Drawing.Font("Arial", 8);
 			axis.Orientation = Orientation.Vertical;
 			axis.DrawGrid = false;
 			// OpposedPosition puts the stock axis on the right, so it does not overlap the price
